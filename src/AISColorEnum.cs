@@ -1,0 +1,42 @@
+using System.Drawing.Drawing2D;
+using Torrimex.Navsuite.UICanvas;
+using Torrimex.Navsuite.SingletonManagement;
+using System.Reflection;
+
+namespace Torrimex.Navsuite.SharedUI
+{
+    [Obfuscation(Feature = "renaming")]
+    public enum AISColorEnum : byte
+    {
+        /// <summary>
+        /// Each value is an index into the pen and brush sets. Reordering or inserting members
+        /// needs the matching change to the id list.
+        /// </summary>
+        Other,
+        Cargo,
+        Tanker,
+        Passenger,
+        Tug,
+        Hi_Speed,
+
+        Dangerous,
+        Lost,
+        Gone,
+        Text,
+        TextBackground,
+        TextWhenDangerous,
+        TextBackgroundWhenDangerous,
+        GuardZone,
+        RangeRings,
+
+        // Background colours
+        OtherBg,
+        CargoBg,
+        TankerBg,
+        PassengerBg,
+        TugBg,
+        Hi_SpeedBg,
+
+        GuardZoneTransparent,
+    }
+}
