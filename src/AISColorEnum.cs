@@ -1,6 +1,3 @@
-using System.Drawing.Drawing2D;
-using Torrimex.Navsuite.UICanvas;
-using Torrimex.Navsuite.SingletonManagement;
 using System.Reflection;
 
 namespace Torrimex.Navsuite.SharedUI

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using Torrimex.Navsuite.UICanvas;
 using Torrimex.Navsuite.SingletonManagement;
 using System.Reflection;
