@@ -35,12 +35,12 @@ namespace Torrimex.Navsuite.SharedUI {
         {
             // Registers entry and exit around construction, so the singleton registry can see
             // whether the static constructor is still running.
-            SingletonRegistry.SetInstantiationState(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Entered);
+            SingletonRegistry.SetInstantiationState(MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Entered);
             _Instance = new AISResources[1];
 
             _Instance[0] = new AISResources(0);
 
-            SingletonRegistry.SetInstantiationState(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Exited);
+            SingletonRegistry.SetInstantiationState(MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Exited);
         }
         private AISResources(int group)
         {
@@ -132,7 +132,7 @@ namespace Torrimex.Navsuite.SharedUI {
         {
             if (!_Disposed)
             {
-                SingletonRegistry.SetInstantiationState(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Disposing);
+                SingletonRegistry.SetInstantiationState(MethodBase.GetCurrentMethod().DeclaringType, InstantiationState.Disposing);
                 if (appCall)
                 {
                     _BrushSet.Dispose();
