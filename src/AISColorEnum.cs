@@ -2,13 +2,13 @@ using System.Reflection;
 
 namespace Torrimex.Navsuite.SharedUI
 {
+    /// <summary>
+    /// Each value is an index into the pen and brush sets. Reordering or inserting members
+    /// needs the matching change to the id list.
+    /// </summary>
     [Obfuscation(Feature = "renaming")]
     public enum AISColorEnum : byte
     {
-        /// <summary>
-        /// Each value is an index into the pen and brush sets. Reordering or inserting members
-        /// needs the matching change to the id list.
-        /// </summary>
         Other,
         Cargo,
         Tanker,

@@ -60,9 +60,9 @@ namespace Torrimex.Navsuite.SharedUI {
 
             // Setup the individual width properties for each pen (where needed)
 
-            Pen pen = _PenSet[(int)AISColorEnum.Dangerous];
             // The pens for vessel types, alert states and guard zones are drawn 2 wide. Range
             // rings are 1 wide.
+            Pen pen = _PenSet[(int)AISColorEnum.Dangerous];
             pen.Width = 2f;
 
             pen = _PenSet[(int)AISColorEnum.GuardZone];
